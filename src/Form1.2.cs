@@ -140,10 +140,10 @@ namespace Resource_Management__DRASARIO_
 
             workbook.Save();
             workbook.Close();
-            Marshal.ReleaseComObject(range);
-            Marshal.ReleaseComObject(worksheet);
-            Marshal.ReleaseComObject(workbook);
-            Marshal.ReleaseComObject(excelApp);
+            ReleaseObject(range);
+            ReleaseObject(worksheet);
+            ReleaseObject(workbook);
+            ReleaseObject(excelApp);
 
         }
 
@@ -178,10 +178,10 @@ namespace Resource_Management__DRASARIO_
 
             workbook.Save();
             workbook.Close();
-            Marshal.ReleaseComObject(range);
-            Marshal.ReleaseComObject(worksheet);
-            Marshal.ReleaseComObject(workbook);
-            Marshal.ReleaseComObject(excelApp);
+            ReleaseObject(range);
+            ReleaseObject(worksheet);
+            ReleaseObject(workbook);
+            ReleaseObject(excelApp);
 
         }
 
@@ -210,10 +210,10 @@ namespace Resource_Management__DRASARIO_
 
             workbook.Save();
             workbook.Close();
-            Marshal.ReleaseComObject(range);
-            Marshal.ReleaseComObject(worksheet);
-            Marshal.ReleaseComObject(workbook);
-            Marshal.ReleaseComObject(excelApp);
+            ReleaseObject(range);
+            ReleaseObject(worksheet);
+            ReleaseObject(workbook);
+            ReleaseObject(excelApp);
         }
 
         private static bool IsValidText(string text, string[] validTexts)
@@ -311,9 +311,9 @@ namespace Resource_Management__DRASARIO_
                     destinationWorkbook.Close();
                     excelApp.Quit();
 
-                    Marshal.ReleaseComObject(excelApp);
-                    Marshal.ReleaseComObject(sourceWorkbook);
-                    Marshal.ReleaseComObject(destinationWorkbook);
+                    ReleaseObject(excelApp);
+                    ReleaseObject(sourceWorkbook);
+                    ReleaseObject(destinationWorkbook);
                 
 
             }
@@ -426,7 +426,7 @@ namespace Resource_Management__DRASARIO_
             label15.Text = "Opening Citrix...";
 
             
-            driver.Navigate().GoToUrl("https://mycitrix.example/Citrix/MyCitrixWeb/");
+            driver.Navigate().GoToUrl(System.Configuration.ConfigurationManager.AppSettings["CitrixUrl"]);
             driver.Manage().Window.Maximize();
             
             WebDriverWait wait = new WebDriverWait(driver, TimeSpan.FromSeconds(20));
@@ -494,10 +494,10 @@ namespace Resource_Management__DRASARIO_
             workbook.Save();
             workbook.Close();
             excelApp.Quit();
-            Marshal.ReleaseComObject(destination);
-            Marshal.ReleaseComObject(worksheet);
-            Marshal.ReleaseComObject(workbook);
-            Marshal.ReleaseComObject(excelApp);
+            ReleaseObject(destination);
+            ReleaseObject(worksheet);
+            ReleaseObject(workbook);
+            ReleaseObject(excelApp);
 
             GC.Collect();
             GC.WaitForPendingFinalizers();

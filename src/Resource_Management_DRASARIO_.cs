@@ -17,7 +17,7 @@ namespace Resource_Management__DRASARIO_
         public void ScrapeTasks()
         {
             IWebDriver driver = new ChromeDriver();
-            driver.Navigate().GoToUrl("https://legislation-cms.example/us-cms/legislation/task-center");
+            driver.Navigate().GoToUrl(System.Configuration.ConfigurationManager.AppSettings["TaskCenterUrl"]);
             driver.Manage().Window.Maximize();
 
             WebDriverWait wait = new WebDriverWait(driver, TimeSpan.FromSeconds(20));
@@ -158,10 +158,10 @@ namespace Resource_Management__DRASARIO_
             workbook.Close();
             excelApp.Quit();
 
-            Marshal.ReleaseComObject(worksheet);
-            Marshal.ReleaseComObject(workbook);
-            Marshal.ReleaseComObject(excelApp);
-            Marshal.ReleaseComObject(dashboard);
+            ReleaseObject(worksheet);
+            ReleaseObject(workbook);
+            ReleaseObject(excelApp);
+            ReleaseObject(dashboard);
 
             driver.Quit();
         }

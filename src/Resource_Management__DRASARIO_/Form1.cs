@@ -93,8 +93,8 @@ namespace Resource_Management__DRASARIO_
                             pasteRange.Cells[i, 1].Value = values[0];
                             for (int j = 1; j < values.Length; j++)
                             {
-                                Excel.Range nextcell = (Excel.Range)worksheet.Cells[i + j, splitColumnIndex + 1];
-                                nextcell.Value = values[j - 1];
+                                Excel.Range nextcell = (Excel.Range)worksheet.Cells[i, splitColumnIndex + 1 + j];
+                                nextcell.Value = values[j];
 
                             }
                         }

@@ -65,14 +65,14 @@ namespace Resource_Management__DRASARIO_
                 GC.WaitForPendingFinalizers();
 
 
-                Marshal.ReleaseComObject(xlRange);
-                Marshal.ReleaseComObject(xlWorkSheet);
+                ReleaseObject(xlRange);
+                ReleaseObject(xlWorkSheet);
 
                 xlWorkBook.Close();
-                Marshal.ReleaseComObject(xlWorkBook);
+                ReleaseObject(xlWorkBook);
 
                 xlApp.Quit();
-                Marshal.ReleaseComObject(xlApp);
+                ReleaseObject(xlApp);
             }
             catch (Exception ex)
             {

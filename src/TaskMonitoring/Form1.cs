@@ -21,7 +21,7 @@ namespace Resource_Management__DRASARIO_
             string sourceFilePath = NoteString;
             string sourceSheetName = "Sheet1";
             string NoteSheetName = "Note Tracker";
-            Microsoft.Office.Interop.Excel.Application excelApp = (Microsoft.Office.Interop.Excel.Application)System.Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
 
             // Open the workbook and get the Note Tracker sheet
             Microsoft.Office.Interop.Excel.Workbook workbookNoteTask = excelApp.Workbooks.Open(WorkingPath);
@@ -154,7 +154,7 @@ namespace Resource_Management__DRASARIO_
         // Taking down and read update time of task list and database
         public void WriteDateTasklist()
         {
-            string filePath = currentDirectory + "\\Excel\\Tasklist Date.txt";
+            string filePath = currentDirectory + "/Excel/Tasklist Date.txt";
             string content = "Taklist Last Update: " + DateTime.Now.ToString();
 
             try
@@ -172,7 +172,7 @@ namespace Resource_Management__DRASARIO_
 
         public void WriteDateCAAS()
         {
-            string filePath = currentDirectory + "\\Excel\\CAAS Date.txt";
+            string filePath = currentDirectory + "/Excel/CAAS Date.txt";
             string content = "CAAS Last Update: " + DateTime.Now.ToString();
 
             try
@@ -190,7 +190,7 @@ namespace Resource_Management__DRASARIO_
 
         public void ReadDateTaskist()
         {
-            string filePath = currentDirectory + "\\Excel\\Tasklist Date.txt";
+            string filePath = currentDirectory + "/Excel/Tasklist Date.txt";
 
             try
             {
@@ -208,7 +208,7 @@ namespace Resource_Management__DRASARIO_
 
         public void ReadDateCAAS()
         {
-            string filePath = currentDirectory + "\\Excel\\CAAS Date.txt";
+            string filePath = currentDirectory + "/Excel/CAAS Date.txt";
 
             try
             {

@@ -366,9 +366,9 @@ namespace Resource_Management__DRASARIO_
                 excelApp.Quit();
 
                 // Release any remaining references
-                Marshal.ReleaseComObject(worksheet);
-                Marshal.ReleaseComObject(workbook);
-                Marshal.ReleaseComObject(excelApp);
+                ReleaseObject(worksheet);
+                ReleaseObject(workbook);
+                ReleaseObject(excelApp);
 
                 worksheet = null;
                 workbook = null;

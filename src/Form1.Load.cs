@@ -1,0 +1,114 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace Resource_Management__DRASARIO_
+{
+    public partial class Form1 : Form
+    {
+        string currentDirectory = Application.StartupPath;
+        string stateChecked = "";
+        bool filtered = false;
+        int NoteAllTasks = 0;
+
+        // Sign-in for the CAAS Task Center and Citrix, saved in the Account window (Form3)
+        string user => ConfigurationManager.AppSettings["user"];
+        string apassword => ConfigurationManager.AppSettings["apassword"];
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            RegionCollect();
+            LoadExcelReport();
+            LoadNoteMonitoring();
+            SummaryChecking();
+
+            setEmails();
+            JXCollections();
+            EditorCollections();
+            CTCollections();
+            BNCollections();
+            ACCollections();
+            noteBillCollections();
+            noteACTCollections();
+            noteJXCollections();
+
+            ReadDateCAAS();
+            ReadDateTaskist();
+            SwitchingTask();
+        }
+
+        // Loads Monitoring.xlsx into the PDU list
+        public void LoadExcelReport()
+        {
+            ExcelTransfer();
+        }
+
+        // Loads NoteMonitoring.xlsx into the Note list, every row as a task (the sheet has no header row)
+        public void LoadNoteMonitoring()
+        {
+            string excelPath = currentDirectory + "\\Excel\\NoteMonitoring.xlsx";
+
+            System.Data.DataTable dtCell = new System.Data.DataTable();
+
+            try
+            {
+                Excel.Application xlApp = new Excel.Application();
+                Excel.Workbook xlWorkBook = xlApp.Workbooks.Open(excelPath);
+                Excel.Worksheet xlWorkSheet = xlWorkBook.Sheets["Sheet1"];
+
+                Excel.Range xlRange = xlWorkSheet.UsedRange;
+
+                int hrztlCount = xlRange.Rows.Count;
+                int vrtlCount = xlRange.Columns.Count;
+
+                for (int j = 1; j <= vrtlCount; j++)
+                {
+                    dtCell.Columns.Add();
+                }
+
+                //an empty sheet gives no task
+                if (xlRange.Value2 != null)
+                {
+                    for (int k = 1; k <= hrztlCount; k++)
+                    {
+                        DataRow dr = dtCell.NewRow();
+
+                        for (int l = 1; l <= vrtlCount; l++)
+                        {
+                            dr[l - 1] = xlRange.Cells[k, l].Value2 != null ? xlRange.Cells[k, l].Value2.ToString() : "";
+                        }
+
+                        dtCell.Rows.Add(dr);
+                    }
+                }
+
+                dataGridView4.DataSource = dtCell;
+
+                xlWorkBook.Close();
+                xlApp.Quit();
+
+                ReleaseObject(xlRange);
+                ReleaseObject(xlWorkSheet);
+                ReleaseObject(xlWorkBook);
+                ReleaseObject(xlApp);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        public void deleteAllRowd1()
+        {
+            dataGridView1.DataSource = null;
+            dataGridView1.Rows.Clear();
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Configuration;
+using System.Windows.Forms;
+
+namespace Resource_Management__DRASARIO_
+{
+    public partial class Form3 : Form
+    {
+        public Form3()
+        {
+            InitializeComponent();
+        }
+
+        // Keeps the sign-in in the program's settings (user, apassword), where Form1 reads it
+        private void button1_Click(object sender, EventArgs e)
+        {
+            ExeConfigurationFileMap configMap = new ExeConfigurationFileMap();
+            configMap.ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            Configuration config = ConfigurationManager.OpenMappedExeConfiguration(configMap, ConfigurationUserLevel.None);
+
+            config.AppSettings.Settings["user"].Value = textBox1.Text;
+            config.AppSettings.Settings["apassword"].Value = textBox2.Text;
+            config.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
+
+            Close();
+        }
+    }
+}

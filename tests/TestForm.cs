@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using Resource_Management__DRASARIO_;
+
+namespace Resource_Management__DRASARIO_.Tests
+{
+    // A Form1 working on its own copy of the shipped Excel folder
+    internal sealed class TestForm : IDisposable
+    {
+        public readonly Form1 Form = new Form1();
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "drasario-" + Guid.NewGuid().ToString("N"));
+
+        public TestForm()
+        {
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Excel");
+            foreach (string file in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(Folder, "Excel", file.Substring(shipped.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            typeof(Form1).GetField("currentDirectory", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, Folder);
+        }
+
+        public string Excel(string name) => Path.Combine(Folder, "Excel", name);
+
+        public T Get<T>(string name) where T : Control => (T)Form.Controls.Find(name, true).Single();
+
+        public object Call(string method, params object[] args) =>
+            typeof(Form1).GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(Form, args);
+
+        public void Dispose()
+        {
+            Form.Dispose();
+            Directory.Delete(Folder, true);
+        }
+
+        // The cells of a sheet's used range as text, a row an array
+        public static string[][] Read(string path, string sheet)
+        {
+            using (var book = new XLWorkbook(path))
+            {
+                IXLRange used = book.Worksheet(sheet).RangeUsed();
+                return used == null ? new string[0][] : used.Rows().Select(r => r.Cells(1, used.ColumnCount()).Select(c => c.GetString()).ToArray()).ToArray();
+            }
+        }
+
+        // Writes rows into a sheet from row `from` on
+        public static void Write(string path, string sheet, int from, params string[][] rows)
+        {
+            using (var book = new XLWorkbook(path))
+            {
+                for (int r = 0; r < rows.Length; r++)
+                {
+                    for (int c = 0; c < rows[r].Length; c++)
+                    {
+                        book.Worksheet(sheet).Cell(from + r, c + 1).Value = rows[r][c];
+                    }
+                }
+                book.Save();
+            }
+        }
+    }
+}
