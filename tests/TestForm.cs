@@ -5,6 +5,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Resource_Management__DRASARIO_;
+using Xunit;
+
+// Windows Forms on Mono is not safe for forms on several threads at once
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Resource_Management__DRASARIO_.Tests
 {
@@ -24,6 +28,20 @@ namespace Resource_Management__DRASARIO_.Tests
                 File.Copy(file, copy);
             }
             typeof(Form1).GetField("currentDirectory", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, Folder);
+        }
+
+        // Answers each message box the form opens, as its user would
+        public void Answer(DialogResult answer)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Modal).ToList())
+                {
+                    dialog.DialogResult = answer;
+                }
+            };
+            timer.Start();
         }
 
         public string Excel(string name) => Path.Combine(Folder, "Excel", name);
@@ -49,7 +67,7 @@ namespace Resource_Management__DRASARIO_.Tests
             }
         }
 
-        // Writes rows into a sheet from row `from` on
+        // Writes rows into a sheet from row `from` on, null as an empty cell
         public static void Write(string path, string sheet, int from, params string[][] rows)
         {
             using (var book = new XLWorkbook(path))
@@ -58,7 +76,7 @@ namespace Resource_Management__DRASARIO_.Tests
                 {
                     for (int c = 0; c < rows[r].Length; c++)
                     {
-                        book.Worksheet(sheet).Cell(from + r, c + 1).Value = rows[r][c];
+                        book.Worksheet(sheet).Cell(from + r, c + 1).Value = rows[r][c] == null ? Blank.Value : (XLCellValue)rows[r][c];
                     }
                 }
                 book.Save();
