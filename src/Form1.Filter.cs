@@ -1,5 +1,5 @@
 using System;
-using System.Linq;
+using System.Data;
 using System.Windows.Forms;
 
 namespace Resource_Management__DRASARIO_
@@ -14,37 +14,50 @@ namespace Resource_Management__DRASARIO_
             dataGridView5.Rows.Add("Note Tasks", dataGridView4.Rows.GetRowCount(DataGridViewElementStates.Visible));
         }
 
+        // Shows the PDU tasks that hold the text of every filled box and, with the date range, are dated from..to
         public void Filter()
         {
-            int[] columns = new[] { "JX", "Editor", "CT", "BN", "AC", "Email" }.Select(name => dataGridView1.Columns[name].Index).ToArray();
-            FilterRows(dataGridView1, new[] { comboBox1, comboBox2, comboBox3, comboBox4, comboBox5, comboBox6 }, columns,
-                checkBox3.Checked, dataGridView1.Columns["Date"].Index, dateTimePicker1.Value, dateTimePicker2.Value);
+            DataTable table = (DataTable)dataGridView1.DataSource;
+            ComboBox[] comboBoxes = { comboBox1, comboBox2, comboBox3, comboBox4, comboBox5, comboBox6 };
+            string[] columns = { "JX", "Editor", "CT", "BN", "AC", "Email" };
+            string rowFilter = "true";
+
+            for (int i = 0; i < comboBoxes.Length; i++)
+            {
+                if (comboBoxes[i].Text != "")
+                {
+                    rowFilter += " AND [" + columns[i] + "] = '" + comboBoxes[i].Text.Replace("'", "''") + "'";
+                }
+            }
+
+            if (checkBox3.Checked)
+            {
+                //the Date column holds text: keep the texts that are a day in the range
+                string dates = "false";
+                foreach (DataRow row in table.Rows)
+                {
+                    if (InDateRange(row["Date"], dateTimePicker1.Value, dateTimePicker2.Value))
+                    {
+                        dates += " OR [Date] = '" + row["Date"].ToString().Replace("'", "''") + "'";
+                    }
+                }
+                rowFilter += " AND (" + dates + ")";
+            }
+
+            table.DefaultView.RowFilter = rowFilter;
             filtered = true;
         }
 
+        // Shows the Note tasks that hold the text of every filled box and, with the date range, are dated from..to
         public void noteFilter()
         {
             //Note columns: 0 State, 1 Bill, 3 Act, 11 Date
-            FilterRows(dataGridView4, new[] { comboBox7, comboBox8, comboBox9 }, new[] { 1, 3, 0 },
-                checkBox5.Checked, 11, dateTimePicker4.Value, dateTimePicker3.Value);
-        }
+            ComboBox[] comboBoxes = { comboBox9, comboBox7, comboBox8 };
+            int[] columns = { 0, 1, 3 };
 
-        public void noteclearFilter()
-        {
-            comboBox7.Text = "";
-            comboBox8.Text = "";
-            comboBox9.Text = "";
-            FilterRows(dataGridView4, new ComboBox[0], new int[0], false, 0, DateTime.Today, DateTime.Today);
-        }
-
-        // Shows only the rows that hold the text of every filled box in its column and, with byDate, are dated from..to
-        private void FilterRows(DataGridView dataGridView, ComboBox[] comboBoxes, int[] columns, bool byDate, int dateColumn, DateTime from, DateTime to)
-        {
-            CurrencyManager currencyManager = (CurrencyManager)BindingContext[dataGridView.DataSource];
-            currencyManager.SuspendBinding();
-            foreach (DataGridViewRow row in dataGridView.Rows)
+            foreach (DataGridViewRow row in dataGridView4.Rows)
             {
-                bool show = true;
+                bool show = !checkBox5.Checked || InDateRange(row.Cells[11].Value, dateTimePicker4.Value, dateTimePicker3.Value);
                 for (int i = 0; i < comboBoxes.Length; i++)
                 {
                     if (comboBoxes[i].Text != "" && Convert.ToString(row.Cells[columns[i]].Value) != comboBoxes[i].Text)
@@ -52,14 +65,27 @@ namespace Resource_Management__DRASARIO_
                         show = false;
                     }
                 }
-                if (byDate)
-                {
-                    DateTime date;
-                    show = show && DateTime.TryParse(Convert.ToString(row.Cells[dateColumn].Value), out date) && date.Date >= from.Date && date.Date <= to.Date;
-                }
                 row.Visible = show;
             }
-            currencyManager.ResumeBinding();
+        }
+
+        public void noteclearFilter()
+        {
+            comboBox7.Text = "";
+            comboBox8.Text = "";
+            comboBox9.Text = "";
+
+            foreach (DataGridViewRow row in dataGridView4.Rows)
+            {
+                row.Visible = true;
+            }
+        }
+
+        // Whether a date's text is a day from..to
+        private static bool InDateRange(object value, DateTime from, DateTime to)
+        {
+            DateTime date;
+            return DateTime.TryParse(Convert.ToString(value), out date) && date.Date >= from.Date && date.Date <= to.Date;
         }
 
         public void JXCollections()

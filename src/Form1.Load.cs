@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using System.Data;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -50,12 +49,11 @@ namespace Resource_Management__DRASARIO_
             ExcelTransfer();
         }
 
-        // Loads NoteMonitoring.xlsx into the Note list, every row as a task (the sheet has no header row)
+        // Loads NoteMonitoring.xlsx into the Note list, every row as a task (the sheet has no header row);
+        // the rows are the list's own, so that DeleteRowsListed and DeleteMatchingRows can remove them
         public void LoadNoteMonitoring()
         {
             string excelPath = currentDirectory + "\\Excel\\NoteMonitoring.xlsx";
-
-            System.Data.DataTable dtCell = new System.Data.DataTable();
 
             try
             {
@@ -68,28 +66,24 @@ namespace Resource_Management__DRASARIO_
                 int hrztlCount = xlRange.Rows.Count;
                 int vrtlCount = xlRange.Columns.Count;
 
-                for (int j = 1; j <= vrtlCount; j++)
-                {
-                    dtCell.Columns.Add();
-                }
+                dataGridView4.Rows.Clear();
+                dataGridView4.ColumnCount = vrtlCount;
 
                 //an empty sheet gives no task
                 if (xlRange.Value2 != null)
                 {
                     for (int k = 1; k <= hrztlCount; k++)
                     {
-                        DataRow dr = dtCell.NewRow();
+                        object[] dr = new object[vrtlCount];
 
                         for (int l = 1; l <= vrtlCount; l++)
                         {
                             dr[l - 1] = xlRange.Cells[k, l].Value2 != null ? xlRange.Cells[k, l].Value2.ToString() : "";
                         }
 
-                        dtCell.Rows.Add(dr);
+                        dataGridView4.Rows.Add(dr);
                     }
                 }
-
-                dataGridView4.DataSource = dtCell;
 
                 xlWorkBook.Close();
                 xlApp.Quit();

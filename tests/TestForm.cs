@@ -30,6 +30,9 @@ namespace Resource_Management__DRASARIO_.Tests
             typeof(Form1).GetField("currentDirectory", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, Folder);
         }
 
+        // The titles of the message boxes answered
+        public readonly System.Collections.Generic.List<string> Answered = new System.Collections.Generic.List<string>();
+
         // Answers each message box the form opens, as its user would
         public void Answer(DialogResult answer)
         {
@@ -38,6 +41,7 @@ namespace Resource_Management__DRASARIO_.Tests
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Modal).ToList())
                 {
+                    Answered.Add(dialog.Text);
                     dialog.DialogResult = answer;
                 }
             };
