@@ -426,7 +426,7 @@ namespace Resource_Management__DRASARIO_
             label15.Text = "Opening Citrix...";
 
             
-            driver.Navigate().GoToUrl(System.Configuration.ConfigurationManager.AppSettings["CitrixUrl"]);
+            driver.Navigate().GoToUrl(Setting("CitrixUrl"));
             driver.Manage().Window.Maximize();
             
             WebDriverWait wait = new WebDriverWait(driver, TimeSpan.FromSeconds(20));

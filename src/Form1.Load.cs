@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -13,8 +12,14 @@ namespace Resource_Management__DRASARIO_
         int NoteAllTasks = 0;
 
         // Sign-in for the CAAS Task Center and Citrix, saved in the Account window (Form3)
-        string user => ConfigurationManager.AppSettings["user"];
-        string apassword => ConfigurationManager.AppSettings["apassword"];
+        string user => Setting("user");
+        string apassword => Setting("apassword");
+
+        // A setting of App.config's appSettings, as the config file holds it now
+        static string Setting(string key)
+        {
+            return Form3.OpenConfig().AppSettings.Settings[key].Value;
+        }
 
         public Form1()
         {

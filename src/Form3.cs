@@ -11,17 +11,21 @@ namespace Resource_Management__DRASARIO_
             InitializeComponent();
         }
 
-        // Keeps the sign-in in the program's settings (user, apassword), where Form1 reads it
-        private void button1_Click(object sender, EventArgs e)
+        // The program's config file as it stands now (Mono does not refresh ConfigurationManager.AppSettings)
+        internal static Configuration OpenConfig()
         {
             ExeConfigurationFileMap configMap = new ExeConfigurationFileMap();
             configMap.ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
-            Configuration config = ConfigurationManager.OpenMappedExeConfiguration(configMap, ConfigurationUserLevel.None);
+            return ConfigurationManager.OpenMappedExeConfiguration(configMap, ConfigurationUserLevel.None);
+        }
 
+        // Keeps the sign-in in the program's settings (user, apassword), where Form1 reads it
+        private void button1_Click(object sender, EventArgs e)
+        {
+            Configuration config = OpenConfig();
             config.AppSettings.Settings["user"].Value = textBox1.Text;
             config.AppSettings.Settings["apassword"].Value = textBox2.Text;
             config.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
 
             Close();
         }

@@ -17,7 +17,7 @@ namespace Resource_Management__DRASARIO_
         public void ScrapeTasks()
         {
             IWebDriver driver = new ChromeDriver();
-            driver.Navigate().GoToUrl(System.Configuration.ConfigurationManager.AppSettings["TaskCenterUrl"]);
+            driver.Navigate().GoToUrl(Setting("TaskCenterUrl"));
             driver.Manage().Window.Maximize();
 
             WebDriverWait wait = new WebDriverWait(driver, TimeSpan.FromSeconds(20));

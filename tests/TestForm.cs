@@ -17,6 +17,8 @@ namespace Resource_Management__DRASARIO_.Tests
     {
         public readonly Form1 Form = new Form1();
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "drasario-" + Guid.NewGuid().ToString("N"));
+        // the settings as they were, put back at the end
+        private readonly string config = File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
 
         public TestForm()
         {
@@ -59,6 +61,7 @@ namespace Resource_Management__DRASARIO_.Tests
         {
             Form.Dispose();
             Directory.Delete(Folder, true);
+            File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, config);
         }
 
         // The cells of a sheet's used range as text, a row an array
