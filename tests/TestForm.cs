@@ -35,10 +35,12 @@ namespace Resource_Management__DRASARIO_.Tests
         // The titles of the message boxes answered
         public readonly System.Collections.Generic.List<string> Answered = new System.Collections.Generic.List<string>();
 
+        private Timer timer;
+
         // Answers each message box the form opens, as its user would
         public void Answer(DialogResult answer)
         {
-            Timer timer = new Timer { Interval = 100 };
+            timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Modal).ToList())
@@ -59,6 +61,7 @@ namespace Resource_Management__DRASARIO_.Tests
 
         public void Dispose()
         {
+            timer?.Dispose();
             Form.Dispose();
             Directory.Delete(Folder, true);
             File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, config);
