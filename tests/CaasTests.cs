@@ -42,5 +42,21 @@ namespace Resource_Management__DRASARIO_.Tests
                 Assert.StartsWith("CAAS Last Update: " + DateTime.Now.ToString("d"), t.Get<Label>("label26").Text);
             }
         }
+
+        [Fact]
+        public void SaveSettingsSavesTheLastStatesCheckToo()
+        {
+            using (var t = new TestForm())
+            {
+                t.Form.Show();
+                var states = t.Get<DataGridView>("dataGridView3");
+                states.Rows[0].Cells[1].Value = false;
+                states.Rows[1].Cells[1].Value = true;
+
+                t.Call("SaveSettings");
+
+                Assert.Equal(new[] { "California|N|0|CA", "Texas|Y|0|TX" }, TestForm.Read(t.Excel("Data.xlsx"), "States").Select(r => string.Join("|", r)));
+            }
+        }
     }
 }

@@ -89,8 +89,9 @@ namespace Resource_Management__DRASARIO_.Tests
                 t.Answer(DialogResult.OK);
                 t.Call("button8_Click", null, System.EventArgs.Empty);
 
-                var rows = TestForm.Read(t.Excel("Monitoring.xlsx"), "Sheet1").Select(r => r[1]).Where(task => task != "");
+                var rows = TestForm.Read(t.Excel("Monitoring.xlsx"), "Sheet1").Select(r => r[1]);
                 Assert.Equal(new[] { "Task", "Old task", "PDU Review | CA | SB 7", "Auto Update Validation | CA | SB 5", "Review Engrossed | CA | SB 10" }, rows);
+                Assert.Equal(4, t.Get<DataGridView>("dataGridView5").Rows[0].Cells[1].Value);
             }
         }
 

@@ -126,7 +126,7 @@ namespace Resource_Management__DRASARIO_
             int valueToInsert = 0;
             if (checkBox4.Checked == false)
             {
-               valueToInsert = rowCount2 + 1;
+               valueToInsert = rowCount2;
             }
             else
             {

@@ -125,7 +125,7 @@ namespace Resource_Management__DRASARIO_
             Workbook xlWorkBook = xlApp.Workbooks.Open(excelPath);
             Worksheet xlWorkSheet = xlWorkBook.Sheets[2];
 
-            for (int i = 0, rowCount = dataGridView3.Rows.Count; i < rowCount - 1; i++)
+            for (int i = 0, rowCount = dataGridView3.Rows.Count; i < rowCount; i++)
             {
                 for (int j = 0; j < dataGridView3.Columns.Count; j++)
                 {
