@@ -12,11 +12,18 @@ namespace Resource_Management__DRASARIO_
         int NoteAllTasks = 0;
 
         // Sign-in for the CAAS Task Center and Citrix, saved in the Account window (Form3)
-        string user => Setting("user");
-        string apassword => Setting("apassword");
+        string user
+        {
+            get { return Setting("user"); }
+        }
+
+        string apassword
+        {
+            get { return Setting("apassword"); }
+        }
 
         // A setting of App.config's appSettings, as the config file holds it now
-        static string Setting(string key)
+        private static string Setting(string key)
         {
             return Form3.OpenConfig().AppSettings.Settings[key].Value;
         }

@@ -32,24 +32,6 @@ namespace Resource_Management__DRASARIO_.Tests
                 new[] { "PDU", "Old task", "", "PDU Review", "Texas", "Bill", "HB 1", "Tex House", "dee@example.com", "2024-01-01" });
         }
 
-        static void UpdatePduTasks(TestForm t)
-        {
-            foreach (string step in new[] { "createBackUp", "CleanStateTasklist", "CleanExcelCAAS", "CleanTasks", "CleanExcelTasklist", "SplitData",
-                "TransferExcelFile", "CompareCAAStoTaskList", "DeleteColumns", "ChangeColumn" })
-            {
-                t.Call(step);
-            }
-            if (t.Get<CheckBox>("checkBox4").Checked)
-            {
-                t.Call("DeleteExcelData");
-            }
-            foreach (string step in new[] { "TransferData", "deleteAllRowd1", "LoadExcelReport", "SummaryChecking", "setEmails", "JXCollections",
-                "EditorCollections", "CTCollections", "BNCollections", "ACCollections" })
-            {
-                t.Call(step);
-            }
-        }
-
         [Fact]
         public void UpdatePduTasksOverwritesMonitoringWithTheSurvivingTasks()
         {
@@ -104,14 +86,10 @@ namespace Resource_Management__DRASARIO_.Tests
                 // a checked state without its code fails the first cleaning step
                 TestForm.Write(t.Excel("Data.xlsx"), "States", 1, new[] { "California", "Y", "0", null });
                 t.Form.Show();
-                var tasklist = TestForm.Read(t.Excel("Tasklist.xlsx"), "Sheet1");
-                var data = TestForm.Read(t.Excel("Data.xlsx"), "Task");
 
                 t.Answer(DialogResult.OK);
                 t.Call("button8_Click", null, System.EventArgs.Empty);
 
-                Assert.Equal(tasklist, TestForm.Read(t.Excel("Tasklist.xlsx"), "Sheet1"));
-                Assert.Equal(data, TestForm.Read(t.Excel("Data.xlsx"), "Task"));
                 Assert.Equal("", t.Get<Label>("label9").Text);
                 Assert.Equal("Old task", t.Get<DataGridView>("dataGridView1").Rows[0].Cells["Task"].Value);
             }

@@ -9,19 +9,16 @@ namespace Microsoft.Office.Interop.Excel
 {
     public enum XlSearchOrder
     {
-        xlByRows = 1,
-        xlByColumns = 2
+        xlByRows = 1
     }
 
     public enum XlSearchDirection
     {
-        xlNext = 1,
         xlPrevious = 2
     }
 
     public enum XlInsertShiftDirection
     {
-        xlShiftDown = -4121,
         xlShiftToRight = -4161
     }
 

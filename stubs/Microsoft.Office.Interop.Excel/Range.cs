@@ -54,14 +54,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public Range EntireRow => new Range(Sheet, Areas.Select(a => new[] { a[0], 1, a[2], MaxColumn }), RangeKind.Rows);
 
-        public int Count
-        {
-            get
-            {
-                int rows = First[2] - First[0] + 1, columns = First[3] - First[1] + 1;
-                return kind == RangeKind.Rows ? rows : kind == RangeKind.Columns ? columns : rows * columns;
-            }
-        }
+        public int Count => kind == RangeKind.Rows ? First[2] - First[0] + 1 : First[3] - First[1] + 1;
 
         public int Row => First[0];
 
@@ -135,47 +128,25 @@ namespace Microsoft.Office.Interop.Excel
             return true;
         }
 
-        // What "*" is any cell that holds something; xlPrevious gives the last in SearchOrder, else the first
+        // The last cell that holds something, by rows, as Find("*", …, xlByRows, xlPrevious, …) gives it
         public Range Find(object What, object After = null, object LookIn = null, object LookAt = null, object SearchOrder = null,
             object SearchDirection = null, object MatchCase = null, object MatchByte = null, object SearchFormat = null)
         {
-            string what = Convert.ToString(What);
-            var found = Areas.Select(Bounded).Where(a => a != null)
+            IXLAddress cell = Areas.Select(Bounded).Where(a => a != null)
                 .SelectMany(a => Sheet.Sheet.Range(a[0], a[1], a[2], a[3]).CellsUsed(XLCellsUsedOptions.Contents))
-                .Where(c => what == "*" || c.GetString().Contains(what))
-                .Select(c => c.Address);
-            found = SearchOrder is XlSearchOrder order && order == XlSearchOrder.xlByColumns
-                ? found.OrderBy(a => a.ColumnNumber).ThenBy(a => a.RowNumber)
-                : found.OrderBy(a => a.RowNumber).ThenBy(a => a.ColumnNumber);
-            IXLAddress cell = SearchDirection is XlSearchDirection direction && direction == XlSearchDirection.xlPrevious ? found.LastOrDefault() : found.FirstOrDefault();
+                .Select(c => c.Address)
+                .OrderBy(a => a.RowNumber).ThenBy(a => a.ColumnNumber).LastOrDefault();
             return cell == null ? null : new Range(Sheet, new[] { cell.RowNumber, cell.ColumnNumber, cell.RowNumber, cell.ColumnNumber }, RangeKind.Cells);
         }
 
+        // The rows of Rows, each a range of its own
         public IEnumerator GetEnumerator()
         {
             foreach (int[] a in Areas)
             {
                 for (int row = a[0]; row <= a[2]; row++)
                 {
-                    if (kind == RangeKind.Rows)
-                    {
-                        yield return new Range(Sheet, new[] { row, a[1], row, a[3] }, RangeKind.Rows);
-                        continue;
-                    }
-                    for (int column = a[1]; column <= a[3]; column++)
-                    {
-                        if (kind == RangeKind.Columns)
-                        {
-                            if (row == a[0])
-                            {
-                                yield return new Range(Sheet, new[] { a[0], column, a[2], column }, RangeKind.Columns);
-                            }
-                        }
-                        else
-                        {
-                            yield return new Range(Sheet, new[] { row, column, row, column }, RangeKind.Cells);
-                        }
-                    }
+                    yield return new Range(Sheet, new[] { row, a[1], row, a[3] }, RangeKind.Rows);
                 }
             }
         }

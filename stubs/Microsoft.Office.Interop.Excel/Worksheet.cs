@@ -27,7 +27,7 @@ namespace Microsoft.Office.Interop.Excel
         // Range["A2:J5"], Range["A1"], Range[cell1, cell2]
         public RangeIndexer Range => new RangeIndexer((cell1, cell2) =>
         {
-            int[] first = Area(cell1), last = cell2 == null || cell2 is System.Reflection.Missing ? first : Area(cell2);
+            int[] first = Area(cell1), last = cell2 == null ? first : Area(cell2);
             return new Range(this, new[] { Math.Min(first[0], last[0]), Math.Min(first[1], last[1]), Math.Max(first[2], last[2]), Math.Max(first[3], last[3]) }, RangeKind.Cells);
         });
 
