@@ -140,6 +140,7 @@ namespace Resource_Management__DRASARIO_
 
             workbook.Save();
             workbook.Close();
+            excelApp.Quit();
             ReleaseObject(range);
             ReleaseObject(worksheet);
             ReleaseObject(workbook);
@@ -178,6 +179,7 @@ namespace Resource_Management__DRASARIO_
 
             workbook.Save();
             workbook.Close();
+            excelApp.Quit();
             ReleaseObject(range);
             ReleaseObject(worksheet);
             ReleaseObject(workbook);
@@ -210,6 +212,7 @@ namespace Resource_Management__DRASARIO_
 
             workbook.Save();
             workbook.Close();
+            excelApp.Quit();
             ReleaseObject(range);
             ReleaseObject(worksheet);
             ReleaseObject(workbook);
@@ -337,7 +340,11 @@ namespace Resource_Management__DRASARIO_
 
                 try
                 {
-                    createBackUp();
+                    // Without a backup the update stops, and nothing is restored from it
+                    if (!createBackUp())
+                    {
+                        return;
+                    }
                     CleanStateTasklist();
                     CleanExcelCAAS();
 
@@ -527,7 +534,7 @@ namespace Resource_Management__DRASARIO_
 
         }
 
-        public void createBackUp()
+        public bool createBackUp()
         {
 
             string sourceFilePath = currentDirectory + "/Excel/Data.xlsx";
@@ -559,15 +566,17 @@ namespace Resource_Management__DRASARIO_
                 File.Copy(sourceFilePath, destinationPath);
                 File.Copy(sourceFilePath2, destinationPath2);
                 
+                return true;
             }
             catch (Exception ex)
             {
                 // Handle the exception
              MessageBox.Show("Error: " + ex.Message);
+                return false;
             }
         }
 
-        public void createBackUpNote()
+        public bool createBackUpNote()
         {
 
             string sourceFilePath = currentDirectory + "/Excel/Data.xlsx";
@@ -588,11 +597,13 @@ namespace Resource_Management__DRASARIO_
                 // Copy the file to the backup directory
                 File.Copy(sourceFilePath, destinationPath);
 
+                return true;
             }
             catch (Exception ex)
             {
                 // Handle the exception
                 MessageBox.Show("Error: " + ex.Message);
+                return false;
             }
         }
 

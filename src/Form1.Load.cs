@@ -1,4 +1,6 @@
 using System;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -17,9 +19,14 @@ namespace Resource_Management__DRASARIO_
             get { return Setting("user"); }
         }
 
+        // Encrypted for the Windows user by the Account window; empty until it is saved
         string apassword
         {
-            get { return Setting("apassword"); }
+            get
+            {
+                string saved = Setting("apassword");
+                return saved == "" ? "" : Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(saved), null, DataProtectionScope.CurrentUser));
+            }
         }
 
         // A setting of App.config's appSettings, as the config file holds it now

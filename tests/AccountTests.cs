@@ -28,8 +28,8 @@ namespace Resource_Management__DRASARIO_.Tests
                 Func<string, object> setting = name => typeof(Form1).GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(t.Form);
                 Assert.Equal("ann", setting("user"));
                 Assert.Equal("s3cret", setting("apassword"));
-                // kept in the program's config file, for the next start
-                Assert.Contains("<add key=\"apassword\" value=\"s3cret\" />", File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile));
+                // kept in the program's config file, for the next start, but not as it was typed
+                Assert.DoesNotContain("s3cret", File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile));
             }
         }
 

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -20,7 +22,11 @@ namespace Resource_Management__DRASARIO_.Tests
                 Caas("amended", "PDU Review | CA | SB 7"),
                 Caas("added", "Auto Update Validation | CA | SB 5"),
                 Caas("excluded", "Manual Chart | CA | SB 9"));
+            // Texas checked without its code: none of its tasks can be kept
+            TestForm.Write(t.Excel("Data.xlsx"), "States", 2, new[] { "Texas", "Y", "0", null });
+            // the list's first row is a task too, here one with no CT and not in CAAS
             TestForm.Write(t.Excel("Tasklist.xlsx"), "Sheet1", 1,
+                Task("PDU Review | CA | SB 8", null, "SB 8"),
                 Task("PDU Review | CA | SB 7", "Bill", "SB 7"),
                 Task("PDU Review | TX | HB 2", "Bill", "HB 2"),
                 Task("Quality Check | CA | AB 4", "Bill", "AB 4"),
@@ -42,7 +48,7 @@ namespace Resource_Management__DRASARIO_.Tests
                 t.Get<CheckBox>("checkBox4").Checked = true;
 
                 t.Answer(DialogResult.OK);
-                t.Call("button8_Click", null, System.EventArgs.Empty);
+                t.Call("button8_Click", null, EventArgs.Empty);
 
                 var rows = TestForm.Read(t.Excel("Monitoring.xlsx"), "Sheet1").Select(r => string.Join("|", r));
                 Assert.Equal(new[]
@@ -69,7 +75,7 @@ namespace Resource_Management__DRASARIO_.Tests
                 t.Form.Show();
 
                 t.Answer(DialogResult.OK);
-                t.Call("button8_Click", null, System.EventArgs.Empty);
+                t.Call("button8_Click", null, EventArgs.Empty);
 
                 var rows = TestForm.Read(t.Excel("Monitoring.xlsx"), "Sheet1").Select(r => r[1]);
                 Assert.Equal(new[] { "Task", "Old task", "PDU Review | CA | SB 7", "Auto Update Validation | CA | SB 5", "Review Engrossed | CA | SB 10" }, rows);
@@ -83,15 +89,35 @@ namespace Resource_Management__DRASARIO_.Tests
             using (var t = new TestForm())
             {
                 WriteInputs(t);
-                // a checked state without its code fails the first cleaning step
-                TestForm.Write(t.Excel("Data.xlsx"), "States", 1, new[] { "California", "Y", "0", null });
+                // a missing workbook fails a later step
+                File.Delete(t.Excel("TasklistRaw.xlsx"));
                 t.Form.Show();
 
                 t.Answer(DialogResult.OK);
-                t.Call("button8_Click", null, System.EventArgs.Empty);
+                t.Call("button8_Click", null, EventArgs.Empty);
 
                 Assert.Equal("", t.Get<Label>("label9").Text);
                 Assert.Equal("Old task", t.Get<DataGridView>("dataGridView1").Rows[0].Cells["Task"].Value);
+            }
+        }
+
+        [Fact]
+        public void AFailedBackupStopsTheUpdateAndKeepsTheTasklist()
+        {
+            using (var t = new TestForm())
+            {
+                WriteInputs(t);
+                t.Form.Show();
+
+                t.Answer(DialogResult.OK);
+                // the task list is open elsewhere, so it cannot be backed up
+                using (new FileStream(t.Excel("Tasklist.xlsx"), FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    t.Call("button8_Click", null, EventArgs.Empty);
+                }
+
+                Assert.Equal(2, t.Answered.Count);
+                Assert.Equal(8, TestForm.Read(t.Excel("Tasklist.xlsx"), "Sheet1").Length);
             }
         }
 
@@ -114,7 +140,7 @@ namespace Resource_Management__DRASARIO_.Tests
                 t.Call("CleanExcelTasklist");
                 Assert.DoesNotContain("HCSE | CA | AB 6 excluded", tasks());
                 t.Call("SplitData");
-                Assert.Equal(new[] { "PDU Review ", " CA ", " SB 7" }, TestForm.Read(t.Excel("BackUp/Tasklist.xlsx"), "Sheet1")[0].Skip(1).Take(3));
+                Assert.Equal(new[] { "PDU Review ", " CA ", " SB 8" }, TestForm.Read(t.Excel("BackUp/Tasklist.xlsx"), "Sheet1")[0].Skip(1).Take(3));
                 t.Call("TransferExcelFile");
                 Assert.Equal(TestForm.Read(t.Excel("BackUp/Tasklist.xlsx"), "Sheet1"), TestForm.Read(t.Excel("TasklistRaw.xlsx"), "Sheet1"));
                 t.Call("CompareCAAStoTaskList");

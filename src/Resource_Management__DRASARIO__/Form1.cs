@@ -13,11 +13,11 @@ namespace Resource_Management__DRASARIO_
             string excelPath = currentDirectory + "\\Excel\\Monitoring.xlsx";
 
             System.Data.DataTable dtCell = new System.Data.DataTable();
+            Microsoft.Office.Interop.Excel.Application xlApp = null;
+            Workbook xlWorkBook = null;
 
             try
             {
-                Microsoft.Office.Interop.Excel.Application xlApp;
-                Workbook xlWorkBook;
                 Worksheet xlWorkSheet;
                 xlApp = new Microsoft.Office.Interop.Excel.Application();
                 xlWorkBook = xlApp.Workbooks.Open(excelPath);
@@ -67,17 +67,20 @@ namespace Resource_Management__DRASARIO_
 
                 ReleaseObject(xlRange);
                 ReleaseObject(xlWorkSheet);
-
-                xlWorkBook.Close();
-                ReleaseObject(xlWorkBook);
-
-                xlApp.Quit();
-                ReleaseObject(xlApp);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
             }       
+            finally
+            {
+                // Closed also when the sheet could not be read
+                xlWorkBook?.Close();
+                ReleaseObject(xlWorkBook);
+
+                xlApp?.Quit();
+                ReleaseObject(xlApp);
+            }
         }
 
         private void button7_Click(object sender, EventArgs e)
@@ -125,35 +128,42 @@ namespace Resource_Management__DRASARIO_
             Workbook xlWorkBook = xlApp.Workbooks.Open(excelPath);
             Worksheet xlWorkSheet = xlWorkBook.Sheets[2];
 
-            for (int i = 0, rowCount = dataGridView3.Rows.Count; i < rowCount; i++)
+            try
             {
-                for (int j = 0; j < dataGridView3.Columns.Count; j++)
+                for (int i = 0, rowCount = dataGridView3.Rows.Count; i < rowCount; i++)
                 {
-                    if (j != 1)
+                    for (int j = 0; j < dataGridView3.Columns.Count; j++)
                     {
-                        xlWorkSheet.Cells[i + 1, j + 1] = dataGridView3.Rows[i].Cells[j].Value;
-                    }
-                    else
-                    {
-                        if (dataGridView3.Rows[i].Cells[j].Value.ToString() == "True")
+                        if (j != 1)
                         {
-                            xlWorkSheet.Cells[i + 1, j + 1] = "Y";
+                            xlWorkSheet.Cells[i + 1, j + 1] = dataGridView3.Rows[i].Cells[j].Value;
                         }
                         else
                         {
-                            xlWorkSheet.Cells[i + 1, j + 1] = "N";
+                            if (dataGridView3.Rows[i].Cells[j].Value.ToString() == "True")
+                            {
+                                xlWorkSheet.Cells[i + 1, j + 1] = "Y";
+                            }
+                            else
+                            {
+                                xlWorkSheet.Cells[i + 1, j + 1] = "N";
+                            }
                         }
                     }
                 }
+
+                xlWorkBook.Save();
             }
+            finally
+            {
+                // Excel is closed also when the settings could not be saved
+                xlWorkBook.Close();
+                xlApp.Quit();
 
-            xlWorkBook.Save();
-            xlWorkBook.Close();
-            xlApp.Quit();
-
-            ReleaseObject(xlWorkSheet);
-            ReleaseObject(xlWorkBook);
-            ReleaseObject(xlApp);
+                ReleaseObject(xlWorkSheet);
+                ReleaseObject(xlWorkBook);
+                ReleaseObject(xlApp);
+            }
         }
     }
 }

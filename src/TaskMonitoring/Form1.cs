@@ -33,60 +33,68 @@ namespace Resource_Management__DRASARIO_
             Microsoft.Office.Interop.Excel.Range dataRange = sourceSheet.UsedRange;
             Microsoft.Office.Interop.Excel.Range NoteTrackerDataRange = NoteSheet.UsedRange;
 
-            // details of the data
-            int dataRangeRowCount = dataRange.Rows.Count;
-            int dataRangeColCount = dataRange.Columns.Count;
-
-            int NoteTrackerIndexSheet = 0;
-
-            bool NoteTrackerIndexSheetFound = false;
-
-            int rowIndex = 0;
-
-            while (!NoteTrackerIndexSheetFound)
+            try
             {
-                // Retrieve the first column of the tracker row
-                var value1 = NoteSheet.Cells[rowIndex + 1, 1].Value;
+                // details of the data
+                int dataRangeRowCount = dataRange.Rows.Count;
+                int dataRangeColCount = dataRange.Columns.Count;
 
-                // Check if the first two columns of the row are empty
-                if (value1 == null && NoteSheet.Cells[rowIndex + 1, 2].Value == null)
+                int NoteTrackerIndexSheet = 0;
+
+                bool NoteTrackerIndexSheetFound = false;
+
+                int rowIndex = 0;
+
+                while (!NoteTrackerIndexSheetFound)
                 {
-                    NoteTrackerIndexSheetFound = true;
-                    NoteAllTasks = rowIndex + 1;
+                    // Retrieve the first column of the tracker row
+                    var value1 = NoteSheet.Cells[rowIndex + 1, 1].Value;
+
+                    // Check if the first two columns of the row are empty
+                    if (value1 == null && NoteSheet.Cells[rowIndex + 1, 2].Value == null)
+                    {
+                        NoteTrackerIndexSheetFound = true;
+                        NoteAllTasks = rowIndex + 1;
+                    }
+
+                    rowIndex++;
                 }
 
-                rowIndex++;
-            }
+                NoteTrackerIndexSheet = NoteAllTasks;
 
-            NoteTrackerIndexSheet = NoteAllTasks;
-
-            // run a loop from the first column to the last and set the value to the note tracker
-            for (int i = 1; i <= dataRangeRowCount; i++)
-            {
-                for (int j = 1; j <= dataRangeColCount; j++)
+                // run a loop from the first column to the last and set the value to the note tracker
+                for (int i = 1; i <= dataRangeRowCount; i++)
                 {
-                    var oValue = dataRange.Cells[i, j + 1].Value;
+                    for (int j = 1; j <= dataRangeColCount; j++)
+                    {
+                        var oValue = dataRange.Cells[i, j + 1].Value;
 
-                    NoteSheet.Cells[NoteTrackerIndexSheet + i - 1, j].Value = oValue;
+                        NoteSheet.Cells[NoteTrackerIndexSheet + i - 1, j].Value = oValue;
+                    }
+
+                    label14.Text = "Transfering all task: " + i.ToString() + " out of " + dataRangeRowCount.ToString();
+                    NoteAllTasks++;
+                    label15.Text = NoteAllTasks.ToString();
                 }
 
-                label14.Text = "Transfering all task: " + i.ToString() + " out of " + dataRangeRowCount.ToString();
-                NoteAllTasks++;
-                label15.Text = NoteAllTasks.ToString();
+                workbookNote.Save();
             }
+            finally
+            {
+                // Close the workbook, also when the transfer fails
+                workbookNoteTask.Close();
+                workbookNote.Close();
+                excelApp.Quit();
 
-            // Close the workbook
-            workbookNoteTask.Close();
-            workbookNote.Save();
-            workbookNote.Close();
-            excelApp.Quit();
-
-            // Release Excel refs
-            ReleaseObject(sourceSheet);
-            ReleaseObject(NoteSheet);
-            ReleaseObject(workbookNoteTask);
-            ReleaseObject(workbookNote);
-            ReleaseObject(excelApp);
+                // Release Excel refs
+                ReleaseObject(dataRange);
+                ReleaseObject(NoteTrackerDataRange);
+                ReleaseObject(sourceSheet);
+                ReleaseObject(NoteSheet);
+                ReleaseObject(workbookNoteTask);
+                ReleaseObject(workbookNote);
+                ReleaseObject(excelApp);
+            }
         }
 
 

@@ -38,7 +38,7 @@ namespace Resource_Management__DRASARIO_
                         {
                             if (this.dataGridView3.Rows[i - 1].Cells[0].Value != null && this.dataGridView3.Rows[i - 1].Cells[1].Value.ToString() == "True")
                             {
-                                if (cell.Value != null && cell.Value.ToString().Contains("| " + dataGridView3.Rows[i - 1].Cells[3].Value.ToString() + " |"))
+                                if (cell.Value != null && dataGridView3.Rows[i - 1].Cells[3].Value != null && cell.Value.ToString().Contains("| " + dataGridView3.Rows[i - 1].Cells[3].Value.ToString() + " |"))
                                 {
                                     removeRow = true;
                                     break; // Exit the loop if a condition for removal is met

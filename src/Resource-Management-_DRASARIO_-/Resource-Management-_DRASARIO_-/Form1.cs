@@ -145,7 +145,7 @@ namespace Resource_Management__DRASARIO_
                         string checktask = CaaSColumnArray[i, 1].ToString();
                         CaaSSet.Add(checktask);                    }
                 }
-                for (int row = rowCount; row > 1; row--)
+                for (int row = rowCount; row >= 1; row--) // the Tasklist has no header row: row 1 is a task
                 {
                     label9.Text = "Comparing Tasklist to CAAS: " + row;
 
@@ -153,7 +153,7 @@ namespace Resource_Management__DRASARIO_
                     if (TasklistArray[row, 1] != null)
                     {
                         string tlcheck = TasklistArray[row, 1].ToString().Trim(); //Tasklist Task
-                        string tasktype = caseTasks[row, 1].ToString().Trim(); // Tasklist CaseType
+                        string tasktype = Convert.ToString(caseTasks[row, 1]).Trim(); // Tasklist CaseType, empty when not set
                         if (!CaaSSet.Contains(tlcheck) && tasktype != "Edit Content") //Delete if Tasclist Task is not CaaS Task
                         {
                             if (rowsToDelete == null)

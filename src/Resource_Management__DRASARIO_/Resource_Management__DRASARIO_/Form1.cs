@@ -199,7 +199,10 @@ namespace Resource_Management__DRASARIO_
             {
                 OpenedExcelFile = openFileDialog.FileName; // Path of the selected file
 
-                createBackUpNote(); //back up excel
+                if (!createBackUpNote()) //back up excel; without the backup the update stops
+                {
+                    return;
+                }
 
                 label14.Text = "Deleting Data...";
                 DeleteNotesData();
