@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -48,7 +47,7 @@ namespace Resource_Management__DRASARIO_.Tests
                 t.Get<CheckBox>("checkBox4").Checked = true;
 
                 t.Answer(DialogResult.OK);
-                t.Call("button8_Click", null, EventArgs.Empty);
+                t.Call("button8_Click", null, System.EventArgs.Empty);
 
                 var rows = TestForm.Read(t.Excel("Monitoring.xlsx"), "Sheet1").Select(r => string.Join("|", r));
                 Assert.Equal(new[]
@@ -75,7 +74,7 @@ namespace Resource_Management__DRASARIO_.Tests
                 t.Form.Show();
 
                 t.Answer(DialogResult.OK);
-                t.Call("button8_Click", null, EventArgs.Empty);
+                t.Call("button8_Click", null, System.EventArgs.Empty);
 
                 var rows = TestForm.Read(t.Excel("Monitoring.xlsx"), "Sheet1").Select(r => r[1]);
                 Assert.Equal(new[] { "Task", "Old task", "PDU Review | CA | SB 7", "Auto Update Validation | CA | SB 5", "Review Engrossed | CA | SB 10" }, rows);
@@ -94,7 +93,7 @@ namespace Resource_Management__DRASARIO_.Tests
                 t.Form.Show();
 
                 t.Answer(DialogResult.OK);
-                t.Call("button8_Click", null, EventArgs.Empty);
+                t.Call("button8_Click", null, System.EventArgs.Empty);
 
                 Assert.Equal("", t.Get<Label>("label9").Text);
                 Assert.Equal("Old task", t.Get<DataGridView>("dataGridView1").Rows[0].Cells["Task"].Value);
@@ -113,7 +112,7 @@ namespace Resource_Management__DRASARIO_.Tests
                 // the task list is open elsewhere, so it cannot be backed up
                 using (new FileStream(t.Excel("Tasklist.xlsx"), FileMode.Open, FileAccess.Read, FileShare.None))
                 {
-                    t.Call("button8_Click", null, EventArgs.Empty);
+                    t.Call("button8_Click", null, System.EventArgs.Empty);
                 }
 
                 Assert.Equal(2, t.Answered.Count);
