@@ -196,7 +196,7 @@ namespace Resource_Management__DRASARIO_
             }
         }
 
-        public void ReadDateTaskist()
+        public void ReadDateTasklist()
         {
             string filePath = currentDirectory + "/Excel/Tasklist Date.txt";
 

@@ -58,7 +58,7 @@ namespace Resource_Management__DRASARIO_
             noteJXCollections();
 
             ReadDateCAAS();
-            ReadDateTaskist();
+            ReadDateTasklist();
             SwitchingTask();
         }
 

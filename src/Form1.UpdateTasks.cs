@@ -525,7 +525,7 @@ namespace Resource_Management__DRASARIO_
 
                 MessageBox.Show("Complete!", "Tasklist Copied!", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                 WriteDateTasklist();
-                ReadDateTaskist();
+                ReadDateTasklist();
             }
         }
 

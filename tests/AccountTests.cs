@@ -42,7 +42,7 @@ namespace Resource_Management__DRASARIO_.Tests
 
                 t.Call("button12_Click", null, EventArgs.Empty);
                 t.Call("ReadDateCAAS");
-                t.Call("ReadDateTaskist");
+                t.Call("ReadDateTasklist");
 
                 string caas = File.ReadAllText(t.Excel("CAAS Date.txt")), tasklist = File.ReadAllText(t.Excel("Tasklist Date.txt"));
                 Assert.Equal(caas, t.Get<Label>("label26").Text);
