@@ -23,7 +23,7 @@ namespace Resource_Management__DRASARIO_
             //Clean The TaskList of Tasks that are not in CAAS
             string excelWorkbookPath = currentDirectory + @"\Excel\BackUp\Tasklist.xlsx";
             string sheetName = "Sheet1";
-            int rowToCheck = 1; //Task Column
+            int columnToCheck = 1; //Task Column
             string[] StringChecker = { "PDU Review", "Auto Update Validation", "Auto Update Correction",
                 "HCSE", "Auto Update Exception", "HCSE", "HCSE (w/ Terminate)", "Interactive Chart",
                 "Manual Chart", "Review Engrossed", "Noted Under", "Edit Content"};
@@ -32,7 +32,7 @@ namespace Resource_Management__DRASARIO_
             Excel.Worksheet worksheet = workbook.Sheets[sheetName];
 
             Excel.Range usedRange = worksheet.UsedRange;
-            Excel.Range columnValues = usedRange.Columns[rowToCheck];
+            Excel.Range columnValues = usedRange.Columns[columnToCheck];
             Excel.Range rowsToDelete = null;
 
             object[,] columnArray = columnValues.Value;
@@ -105,7 +105,7 @@ namespace Resource_Management__DRASARIO_
             string excelCaaSPath = currentDirectory + @"\Excel\BackUp\Data.xlsx";
             string TasklistSheet = "Sheet1";
             string CaaSSheet = "Task";
-            int TasklistCaseType = 6, CaaSrowToCheck = 10, TasklistrowToCheck = 1; // TL CaseType and TTask, CsS Notification Task
+            int TasklistCaseType = 6, CaaScolumnToCheck = 10, TasklistcolumnToCheck = 1; // TL CaseType and TTask, CsS Notification Task
 
             Excel.Application HV_Excel_app = new Excel.Application();
             //Tasklist
@@ -117,11 +117,11 @@ namespace Resource_Management__DRASARIO_
 
             Excel.Range TasklistusedRange = tasklistsheet.UsedRange;
             Excel.Range TasklistcaseTasks = TasklistusedRange.Columns[TasklistCaseType];
-            Excel.Range TasklistColumnValues = TasklistusedRange.Columns[TasklistrowToCheck];
+            Excel.Range TasklistColumnValues = TasklistusedRange.Columns[TasklistcolumnToCheck];
             Excel.Range rowsToDelete = null;
 
             Excel.Range CaaSusedRange = caasSheet.UsedRange;
-            Excel.Range CaaScolumnValues = CaaSusedRange.Columns[CaaSrowToCheck];
+            Excel.Range CaaScolumnValues = CaaSusedRange.Columns[CaaScolumnToCheck];
 
             object[,] TasklistArray = TasklistColumnValues.Value;
             object[,] caseTasks = TasklistcaseTasks.Value;
