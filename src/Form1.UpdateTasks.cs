@@ -115,14 +115,14 @@ namespace Resource_Management__DRASARIO_
         {
 
 
-            string filePath12 = currentDirectory + "\\Excel\\Monitoring.xlsx";
+            string filePath = currentDirectory + "\\Excel\\Monitoring.xlsx";
 
 
 
 
             Excel.Application excelApp = new Excel.Application();
 
-            Excel.Workbook workbook = excelApp.Workbooks.Open(filePath12);
+            Excel.Workbook workbook = excelApp.Workbooks.Open(filePath);
 
             Excel.Worksheet worksheet = workbook.Worksheets["Sheet1"];
 
@@ -153,14 +153,14 @@ namespace Resource_Management__DRASARIO_
         {
 
 
-            string filePath12 = currentDirectory + "\\Excel\\NoteMonitoring.xlsx";
+            string filePath = currentDirectory + "\\Excel\\NoteMonitoring.xlsx";
 
 
 
 
             Excel.Application excelApp = new Excel.Application();
 
-            Excel.Workbook workbook = excelApp.Workbooks.Open(filePath12);
+            Excel.Workbook workbook = excelApp.Workbooks.Open(filePath);
 
             Excel.Worksheet worksheet = workbook.Worksheets["Sheet1"];
 
@@ -189,11 +189,11 @@ namespace Resource_Management__DRASARIO_
 
         public void DeleteTasklistData()
         {
-            string filePath12 = currentDirectory + "\\Excel\\Tasklist.xlsx";
+            string filePath = currentDirectory + "\\Excel\\Tasklist.xlsx";
             
             Excel.Application excelApp = new Excel.Application();
 
-            Excel.Workbook workbook = excelApp.Workbooks.Open(filePath12);
+            Excel.Workbook workbook = excelApp.Workbooks.Open(filePath);
 
             Excel.Worksheet worksheet = workbook.Worksheets["Sheet1"];
 
@@ -439,12 +439,12 @@ namespace Resource_Management__DRASARIO_
             WebDriverWait wait = new WebDriverWait(driver, TimeSpan.FromSeconds(20));
             label15.Text = "Loging In...";
 
-            var TBox1Wait = wait.Until(ExpectedConditions.ElementIsVisible(By.Id("Enter user name")));
-            var TBox3Wait = wait.Until(ExpectedConditions.ElementIsVisible(By.Id("passwd")));
+            var userNameBox = wait.Until(ExpectedConditions.ElementIsVisible(By.Id("Enter user name")));
+            var passwordBox = wait.Until(ExpectedConditions.ElementIsVisible(By.Id("passwd")));
 
 
-            TBox1Wait.SendKeys(user);
-            TBox3Wait.SendKeys(apassword);
+            userNameBox.SendKeys(user);
+            passwordBox.SendKeys(apassword);
             driver.FindElement(By.Id("Log_On")).Click();
 
             Thread.Sleep(TimeSpan.FromSeconds(5));
@@ -455,9 +455,9 @@ namespace Resource_Management__DRASARIO_
             Thread.Sleep(TimeSpan.FromSeconds(5));
 
 
-            var step6 = wait.Until(ExpectedConditions.ElementIsVisible(By.ClassName("storeapp-icon")));
+            var storeAppIcon = wait.Until(ExpectedConditions.ElementIsVisible(By.ClassName("storeapp-icon")));
 
-            step6.Click();
+            storeAppIcon.Click();
 
 
             label15.Text = "Opening DRASARIO Prod Desktop...";
