@@ -55,10 +55,10 @@ namespace Resource_Management__DRASARIO_
                             wait.Until(ExpectedConditions.ElementIsVisible(By.ClassName("el-dropdown"))).Click();
 
                             Thread.Sleep(TimeSpan.FromSeconds(3));
-                            IWebElement OtherList = wait.Until(ExpectedConditions.ElementIsVisible(By.XPath("//*[contains(text(), '" + dataGridView3.Rows[i - 1].Cells[0].Value.ToString() + "')]")));
+                            IWebElement StateItem = wait.Until(ExpectedConditions.ElementIsVisible(By.XPath("//*[contains(text(), '" + dataGridView3.Rows[i - 1].Cells[0].Value.ToString() + "')]")));
 
                             Thread.Sleep(TimeSpan.FromSeconds(3));
-                            OtherList.Click();
+                            StateItem.Click();
                             Thread.Sleep(TimeSpan.FromSeconds(3));
 
                             wait.Until(ExpectedConditions.ElementToBeClickable(By.XPath("//*[contains(text(),'Completed') and contains(@class,'item-tab')]"))).Click();
