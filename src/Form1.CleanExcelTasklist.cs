@@ -22,10 +22,10 @@ namespace Resource_Management__DRASARIO_
             {
                 foreach (Microsoft.Office.Interop.Excel.Range row in _excelRange.Rows)
                 {
-                    Microsoft.Office.Interop.Excel.Range _cell = (Microsoft.Office.Interop.Excel.Range)row.Cells[1, 1];
+                    Microsoft.Office.Interop.Excel.Range _cell = row.Cells[1, 1];
                     if (_cell.Value != null)
                     {
-                        var _cellValue = (string)_cell.Value.ToString();
+                        string _cellValue = _cell.Value.ToString();
                         if (_cellValue.Contains(effectEdit))
                         {
                             if (_excelRow == null)

@@ -31,7 +31,7 @@ namespace Resource_Management__DRASARIO_
                     {
                         label9.Text = "Removing Unchecked States: " + index.ToString() + " of " + range.Rows.Count.ToString();
 
-                        Microsoft.Office.Interop.Excel.Range cell = (Microsoft.Office.Interop.Excel.Range)row.Cells[1, 1];
+                        Microsoft.Office.Interop.Excel.Range cell = row.Cells[1, 1];
                         bool removeRow = false;
 
                         for (int i = 1; i <= uncheckCount; i++)

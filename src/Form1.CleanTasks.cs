@@ -40,7 +40,6 @@ namespace Resource_Management__DRASARIO_
             {
                 // Row with Tasklist Tasks
                 int rowCount = columnArray.GetLength(0);
-                int columnCount = columnArray.GetLength(1); //1
 
                 if (worksheet.Cells[2, 1].Value != "PDU" && worksheet.Cells[2, 1].Value != "Edit Content")
                 {

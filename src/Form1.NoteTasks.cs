@@ -159,7 +159,7 @@ namespace Resource_Management__DRASARIO_
 
             foreach (Excel.Range row in range.Rows)
             {
-                Excel.Range cell = (Excel.Range)row.Cells[1, 8];
+                Excel.Range cell = row.Cells[1, 8];
 
                 if (cell.Value != null && !cell.Value.ToString().ToLower().Contains(specificData.ToLower()))
                 {
@@ -279,7 +279,7 @@ namespace Resource_Management__DRASARIO_
 
             foreach (Excel.Range row in range.Rows)
             {
-                Excel.Range cell = (Excel.Range)row.Cells[1, 1];
+                Excel.Range cell = row.Cells[1, 1];
 
                 bool containsSpecificData = false;
 

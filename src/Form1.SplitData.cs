@@ -36,7 +36,7 @@ namespace Resource_Management__DRASARIO_
             foreach (Excel.Range row in usedRange.Rows)
             {
                 
-                Excel.Range cellValue = (Excel.Range)row.Cells[1, 8];
+                Excel.Range cellValue = row.Cells[1, 8];
                 if (cellValue.Value != null && cellValue.Value.ToString().ToLower() == stringToRemove.ToLower())
                 {
                     if (rowsToDelete == null)
@@ -77,11 +77,10 @@ namespace Resource_Management__DRASARIO_
             Excel.Worksheet worksheet = workbook.Sheets[sheetName];
             Excel.Range usedRange = worksheet.UsedRange;
             Excel.Range columnRange = usedRange.Columns[splitColumnIndex, Missing.Value];
-            object[,] columnValues = (object[,])columnRange.Value;
+            object[,] columnValues = columnRange.Value;
             if (columnValues != null)
             {
                 int rowCount = columnValues.GetLength(0);
-                int colCount = columnValues.GetLength(1);
                 Excel.Range pasteRange = ((Excel.Range)worksheet.Cells[1, splitColumnIndex + 1]).Resize[rowCount, 1];
                 if (worksheet.Cells[2, 1].Value != "PDU" && worksheet.Cells[2, 1].Value != "Edit Content")
                 {
@@ -93,7 +92,7 @@ namespace Resource_Management__DRASARIO_
                             pasteRange.Cells[i, 1].Value = values[0];
                             for (int j = 1; j < values.Length; j++)
                             {
-                                Excel.Range nextcell = (Excel.Range)worksheet.Cells[i, splitColumnIndex + 1 + j];
+                                Excel.Range nextcell = worksheet.Cells[i, splitColumnIndex + 1 + j];
                                 nextcell.Value = values[j];
 
                             }

@@ -30,7 +30,6 @@ namespace Resource_Management__DRASARIO_
             string col4 = "I";
             string col5 = "J";
             string col6 = "K";
-            string col7 = "M";
 
             //Open the Excel application
             Excel.Application excelApp = new Excel.Application();
@@ -44,7 +43,6 @@ namespace Resource_Management__DRASARIO_
             Excel.Range col4Range = worksheet.Columns[col4];
             Excel.Range col5Range = worksheet.Columns[col5];
             Excel.Range col6Range = worksheet.Columns[col6];
-            Excel.Range col7Range = worksheet.Columns[col7];
 
             if (worksheet.Cells[2, 1].Value != "PDU" && worksheet.Cells[2, 1].Value != "Edit Content")
             {
@@ -64,8 +62,6 @@ namespace Resource_Management__DRASARIO_
                 Excel.Range columnB = worksheet.Range["B1:B" + rowCount];
 
                 object[,] values =columnB.Value;
-
-                Excel.Range nextColumn = worksheet.Columns[worksheet.UsedRange.Columns.Count + 1];
 
                //Change the label to PDU
                 if (rowCount > 1)

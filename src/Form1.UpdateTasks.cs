@@ -65,13 +65,6 @@ namespace Resource_Management__DRASARIO_
 
 
 
-            // determine the number of rows in the destination range
-            int destRows = destRange.Rows.Count;
-
-            int rowOffset = 1;
-
-            int currentRow = dataGridView3.Rows.Count;
-
 
 
             // loop through the cells in the source range and copy their values to the destination range
@@ -82,7 +75,7 @@ namespace Resource_Management__DRASARIO_
                 {
                     object value = srcRange.Cells[row, col].Value;
 
-                    destRange.Cells[row + rowOffset - 1, col].Value = value;
+                    destRange.Cells[row, col].Value = value;
 
                 }
                 label14.Text = "Transfering all task: " + row.ToString() + " out of " + srcRows.ToString();

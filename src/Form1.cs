@@ -33,8 +33,6 @@ namespace Resource_Management__DRASARIO_
                 string ColH7 = "I";
                 string ColI7 = "J";
                 string ColJ7 = "K";
-                string ColC7 = "C";
-                string ColL7 = "M";
 
                 Microsoft.Office.Interop.Excel.Range rangeD7cut = xlws.Columns[ColD7];
                 Microsoft.Office.Interop.Excel.Range rangeF7cut = xlws.Columns[ColF7];
@@ -42,8 +40,6 @@ namespace Resource_Management__DRASARIO_
                 Microsoft.Office.Interop.Excel.Range rangeH7cut = xlws.Columns[ColH7];
                 Microsoft.Office.Interop.Excel.Range rangeI7cut = xlws.Columns[ColI7];
                 Microsoft.Office.Interop.Excel.Range rangeJ7cut = xlws.Columns[ColJ7];
-                Microsoft.Office.Interop.Excel.Range rangeC7cut = xlws.Columns[ColC7];
-                Microsoft.Office.Interop.Excel.Range rangeL7cut = xlws.Columns[ColL7];
 
                 rangeD7cut.Cut(rangeH7cut);
                 rangeG7cut.Cut(rangeI7cut);

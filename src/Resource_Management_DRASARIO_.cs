@@ -197,11 +197,10 @@ namespace Resource_Management__DRASARIO_
                 Microsoft.Office.Interop.Excel.Range range = worksheet.UsedRange;
                 int rowCount = range.Rows.Count;
                 int colCount = range.Columns.Count;
-                object[,] values = (object[,])range.Value2;
+                object[,] values = range.Value2;
 
                 dataGridView3.ColumnCount = colCount;
                 dataGridView3.RowCount = rowCount;
-                int i2 = 1;
                 // loop through each row and add values to the grid
                 for (int i = 1; i <= rowCount; i++)
                 {
@@ -209,21 +208,20 @@ namespace Resource_Management__DRASARIO_
                     {
                         if (j != 2)
                         {
-                            dataGridView3[j - 1, i2 - 1].Value = values[i, j];
+                            dataGridView3[j - 1, i - 1].Value = values[i, j];
                         }
                         if (j == 2)
                         {
                             if (Convert.ToString(values[i, j]) == "Y")
                             {
-                                dataGridView3[j - 1, i2 - 1].Value = true;
+                                dataGridView3[j - 1, i - 1].Value = true;
                             }
                             else
                             {
-                                dataGridView3[j - 1, i2 - 1].Value = false;
+                                dataGridView3[j - 1, i - 1].Value = false;
                             }
                         }
                     }
-                    i2++;
                 }
                 workbook.Close();
                 excelApp.Quit();
